@@ -1,0 +1,71 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Colis : MonoBehaviour {
+	
+	public virtual void Start () {
+		
+	}
+	
+	public virtual void Update () {
+	}
+	
+	/// <summary>
+	/// Attached to the drop zones; the object's own name picks the role: Trash, Suma1, Suma2 or
+	/// Equipo1.
+	/// </summary>
+	public virtual void OnTriggerStay ( Collider Col ) {
+		if(Col.tag == ("Objeto") && gameObject.name == ("Trash")){
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled = true;
+			// Eliminar stays true only while an item overlaps the trash; OnTriggerExit clears it.
+			INICIO.Eliminar = true;
+		}
+		if(Col.tag == ("Objeto") && gameObject.name == ("Suma1")){
+			INICIO.Suma1 = Col.gameObject;
+		}else
+		if(Col.tag == ("Objeto") && gameObject.name == ("Suma2")){
+			INICIO.Suma2 = Col.gameObject;
+		}else
+		if(INICIO.Equipo1 == null) {
+			if(Col.tag == ("Objeto") && gameObject.name == ("Equipo1")){
+				INICIO.Equipo1 = Col.gameObject;
+			}
+		}else{
+			// A different item entering while Equipo1 is occupied takes the slot and is sent back
+			// to PosIniX/PosIniY. This branch runs for any zone that is not Suma1 or Suma2.
+			if(Col.name != INICIO.Equipo1.name){
+				INICIO.Equipo1 = Col.gameObject;
+				
+				var valor = INICIO.PosIniX;
+				var position = Col.transform.position; position.x = valor; Col.transform.position = position;
+				
+				valor = INICIO.PosIniY;
+				position = Col.transform.position; position.y = valor; Col.transform.position = position;
+			}
+		}
+	}
+	
+	public virtual void OnTriggerExit ( Collider Col ) {
+		// Cleared on any exit from any zone, not only from Trash.
+		INICIO.Eliminar = false;
+		if(gameObject.name == ("Trash")){
+			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled = false;
+		}
+		if(gameObject.name == ("Suma1")){
+			INICIO.Suma1 = null;
+		}
+		
+		if(gameObject.name == ("Suma2")){
+			INICIO.Suma2 = null;
+		}
+		
+		if(gameObject.name == ("Equipo1")){
+			INICIO.Equipo1 = null;
+		}
+	}
+	
+	public virtual void Main () {
+		
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class PisaAguas : MonoBehaviour
+{
+	public AudioClip Normal;
+
+	public AudioClip Agua;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool boolean = true;
+		// The clip is reassigned only when it differs, so the AudioSource is not touched every
+		// frame while the water state holds.
+		if (!INICIO.Agua && ((AudioSource) GetComponent(typeof(AudioSource))).clip != Normal)
+		{
+			((AudioSource) GetComponent(typeof(AudioSource))).clip = Normal;
+		}
+		if (INICIO.Agua == boolean && ((AudioSource) GetComponent(typeof(AudioSource))).clip != Agua)
+		{
+			((AudioSource) GetComponent(typeof(AudioSource))).clip = Agua;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
