@@ -42,10 +42,10 @@ foreach (var item in items)
 	Console.WriteLine($"   {item.name}: {(Scene.objects.Contains(item) ? "stays, at y = " + item.transform.position.y : "left the scene")}");
 Console.WriteLine($"2. Clamp: INTER[38] = {INICIO.INTER[38]}, INTER[70] = {INICIO.INTER[70]}, Llave2 = {INICIO.Llave2}");
 
-Collider Collider (string name, float x, float y) { var c = new GameObject(name) { tag = "Objeto" }.AddComponent<Collider>(); c.transform.position = new Vector3 { x = x, y = y }; return c; }
-var knife = Collider("Cuchillo", 6, 2);
-var rope = Collider("Cuerda", 7, 2);
-var torch = Collider("Linterna", 8, 2);
+Collider Piece (string name, float x, float y) { var c = new GameObject(name) { tag = "Objeto" }.AddComponent<Collider>(); c.transform.position = new Vector3 { x = x, y = y }; return c; }
+var knife = Piece("Cuchillo", 6, 2);
+var rope = Piece("Cuerda", 7, 2);
+var torch = Piece("Linterna", 8, 2);
 
 trash.OnTriggerStay(knife);
 Console.WriteLine($"3. Trash, Cuchillo staying: sprite shown = {sprite.enabled}, Eliminar = {INICIO.Eliminar}");
