@@ -32,11 +32,9 @@ public class Colis : MonoBehaviour {
 				INICIO.Equipo1 = Col.gameObject;
 			}
 		}else{
-			// A different item entering while Equipo1 is occupied takes the slot and is sent back
-			// to PosIniX/PosIniY. This branch runs for any zone that is not Suma1 or Suma2.
-			if(Col.name != INICIO.Equipo1.name){
-				INICIO.Equipo1 = Col.gameObject;
-				
+			// A different item entering Equipo1 while it is occupied is sent back to
+			// PosIniX/PosIniY; the slot keeps its item.
+			if(Col.tag == ("Objeto") && gameObject.name == ("Equipo1") && Col.name != INICIO.Equipo1.name){
 				var valor = INICIO.PosIniX;
 				var position = Col.transform.position; position.x = valor; Col.transform.position = position;
 				
@@ -47,20 +45,19 @@ public class Colis : MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerExit ( Collider Col ) {
-		// Cleared on any exit from any zone, not only from Trash.
-		INICIO.Eliminar = false;
-		if(gameObject.name == ("Trash")){
+		if(Col.tag == ("Objeto") && gameObject.name == ("Trash")){
+			INICIO.Eliminar = false;
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled = false;
 		}
-		if(gameObject.name == ("Suma1")){
+		if(gameObject.name == ("Suma1") && Col.gameObject == INICIO.Suma1){
 			INICIO.Suma1 = null;
 		}
 		
-		if(gameObject.name == ("Suma2")){
+		if(gameObject.name == ("Suma2") && Col.gameObject == INICIO.Suma2){
 			INICIO.Suma2 = null;
 		}
 		
-		if(gameObject.name == ("Equipo1")){
+		if(gameObject.name == ("Equipo1") && Col.gameObject == INICIO.Equipo1){
 			INICIO.Equipo1 = null;
 		}
 	}

@@ -12,8 +12,11 @@ public class ColisEqui : MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerStay ( Collider Col ) {
-		// Expects INICIO.Equipo1 to be non-null. The old equipped item goes back to the start
+		// An empty slot takes the collider. Else the old equipped item goes back to the start
 		// position first, and only then does the new collider take the slot.
+		if(INICIO.Equipo1 == null){
+			INICIO.Equipo1 = Col.gameObject;
+		}else
 		if(Col.name != INICIO.Equipo1.name){
 				var valor = INICIO.PosIniX;
 				var position = INICIO.Equipo1.transform.position; position.x = valor; INICIO.Equipo1.transform.position = position;

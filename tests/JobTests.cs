@@ -84,16 +84,20 @@ public class JobTests {
 	[Fact]
 	public void Colis_EquipSlotTakesAnItemAndSendsAnotherBack () {
 		var equipo1 = Add<Colis>("Equipo1");
+		var trash = Add<Colis>("Trash");
+		trash.gameObject.AddComponent<SpriteRenderer>();
 		var sal = Add<Collider>("Sal");
 		var trapo = Add<Collider>("Trapo");
 		equipo1.OnTriggerStay(sal);
 		equipo1.OnTriggerStay(sal);
 		Assert.Same(sal.gameObject, INICIO.Equipo1);
 		AssertAt(0, 0, sal);
+		trash.OnTriggerStay(trapo);
+		AssertAt(0, 0, trapo);
 		equipo1.OnTriggerStay(trapo);
-		Assert.Same(trapo.gameObject, INICIO.Equipo1);
+		Assert.Same(sal.gameObject, INICIO.Equipo1);
 		AssertAt(-5, -3, trapo);
-		equipo1.OnTriggerExit(trapo);
+		equipo1.OnTriggerExit(sal);
 		Assert.Null(INICIO.Equipo1);
 	}
 
@@ -102,7 +106,8 @@ public class JobTests {
 		var equip = Add<ColisEqui>("Equip");
 		var sal = Add<Collider>("Sal");
 		var trapo = Add<Collider>("Trapo");
-		INICIO.Equipo1 = sal.gameObject;
+		equip.OnTriggerStay(sal);
+		Assert.Same(sal.gameObject, INICIO.Equipo1);
 		equip.OnTriggerStay(sal);
 		AssertAt(0, 0, sal);
 		equip.OnTriggerStay(trapo);
