@@ -17,7 +17,7 @@ public class Colis : MonoBehaviour {
 	/// </summary>
 	public virtual void OnTriggerStay ( Collider Col ) {
 		if(Col.tag == ("Objeto") && gameObject.name == ("Trash")){
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled = true;
+			GetComponent<SpriteRenderer>().enabled = true;
 			// Eliminar stays true only while an item overlaps the trash; OnTriggerExit clears it.
 			INICIO.Eliminar = true;
 		}
@@ -47,7 +47,7 @@ public class Colis : MonoBehaviour {
 	public virtual void OnTriggerExit ( Collider Col ) {
 		if(Col.tag == ("Objeto") && gameObject.name == ("Trash")){
 			INICIO.Eliminar = false;
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled = false;
+			GetComponent<SpriteRenderer>().enabled = false;
 		}
 		if(gameObject.name == ("Suma1") && Col.gameObject == INICIO.Suma1){
 			INICIO.Suma1 = null;

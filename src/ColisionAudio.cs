@@ -12,11 +12,11 @@ public class ColisionAudio : MonoBehaviour {
 
 
 		// Ignores collisions while a sound is still playing, so the sounds never overlap.
-		if(((AudioSource)GetComponent(typeof(AudioSource))).isPlaying == isPlaying)
+		if(GetComponent<AudioSource>().isPlaying == isPlaying)
 			return;
 
-		((AudioSource)GetComponent(typeof(AudioSource))).Play();
-		((AudioSource)GetComponent(typeof(AudioSource))).pitch = UnityEngine.Random.Range(0.7f, 0.99f);
+		GetComponent<AudioSource>().Play();
+		GetComponent<AudioSource>().pitch = UnityEngine.Random.Range(0.7f, 0.99f);
 	}
 	
 	public virtual void Main () {

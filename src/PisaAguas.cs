@@ -17,13 +17,13 @@ public class PisaAguas : MonoBehaviour
 		bool boolean = true;
 		// The clip is reassigned only when it differs, so the AudioSource is not touched every
 		// frame while the water state holds.
-		if (!INICIO.Agua && ((AudioSource) GetComponent(typeof(AudioSource))).clip != Normal)
+		if (!INICIO.Agua && GetComponent<AudioSource>().clip != Normal)
 		{
-			((AudioSource) GetComponent(typeof(AudioSource))).clip = Normal;
+			GetComponent<AudioSource>().clip = Normal;
 		}
-		if (INICIO.Agua == boolean && ((AudioSource) GetComponent(typeof(AudioSource))).clip != Agua)
+		if (INICIO.Agua == boolean && GetComponent<AudioSource>().clip != Agua)
 		{
-			((AudioSource) GetComponent(typeof(AudioSource))).clip = Agua;
+			GetComponent<AudioSource>().clip = Agua;
 		}
 	}
 

@@ -41,7 +41,7 @@ namespace UnityEngine {
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public string tag { get { return gameObject.tag; } }
 
-		public Component GetComponent (Type type) { return gameObject.components.Find(type.IsInstanceOfType); }
+		public T GetComponent<T> () where T : Component { return gameObject.components.OfType<T>().FirstOrDefault(); }
 	}
 
 	public class MonoBehaviour : Component {
