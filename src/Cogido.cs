@@ -204,8 +204,7 @@ public class Cogido : MonoBehaviour {
 	/// may run at once; each of them only sets y and destroys the same object.
 	/// </summary>
 	public virtual IEnumerator space () {
-		var a = 9999;
-		var b = gameObject.transform.position; b.y = a; gameObject.transform.position = b;
+		var position = gameObject.transform.position; position.y = 9999; gameObject.transform.position = position;
 		yield return new WaitForSeconds(0.1f);
 		UnityEngine.Object.Destroy(gameObject);
 	}

@@ -35,11 +35,9 @@ public class Colis : MonoBehaviour {
 			// A different item entering Equipo1 while it is occupied is sent back to
 			// PosIniX/PosIniY; the slot keeps its item.
 			if(Col.tag == ("Objeto") && gameObject.name == ("Equipo1") && Col.name != INICIO.Equipo1.name){
-				var valor = INICIO.PosIniX;
-				var position = Col.transform.position; position.x = valor; Col.transform.position = position;
+				var position = Col.transform.position; position.x = INICIO.PosIniX; Col.transform.position = position;
 				
-				valor = INICIO.PosIniY;
-				position = Col.transform.position; position.y = valor; Col.transform.position = position;
+				position = Col.transform.position; position.y = INICIO.PosIniY; Col.transform.position = position;
 			}
 		}
 	}

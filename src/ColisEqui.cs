@@ -18,13 +18,11 @@ public class ColisEqui : MonoBehaviour {
 			INICIO.Equipo1 = Col.gameObject;
 		}else
 		if(Col.name != INICIO.Equipo1.name){
-				var valor = INICIO.PosIniX;
-				var position = INICIO.Equipo1.transform.position; position.x = valor; INICIO.Equipo1.transform.position = position;
-				
-				valor = INICIO.PosIniY;
-				position = INICIO.Equipo1.transform.position; position.y = valor; INICIO.Equipo1.transform.position = position;
-				INICIO.Equipo1 = Col.gameObject;
-			}
+			var position = INICIO.Equipo1.transform.position; position.x = INICIO.PosIniX; INICIO.Equipo1.transform.position = position;
+			
+			position = INICIO.Equipo1.transform.position; position.y = INICIO.PosIniY; INICIO.Equipo1.transform.position = position;
+			INICIO.Equipo1 = Col.gameObject;
+		}
 	}
 	
 	public virtual void OnTriggerExit ( Collider Col ) {

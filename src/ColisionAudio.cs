@@ -8,11 +8,8 @@ public class ColisionAudio : MonoBehaviour {
 	}
 
 	public virtual void OnCollisionEnter () {
-		var isPlaying = true;
-
-
 		// Ignores collisions while a sound is still playing, so the sounds never overlap.
-		if(GetComponent<AudioSource>().isPlaying == isPlaying)
+		if(GetComponent<AudioSource>().isPlaying)
 			return;
 
 		GetComponent<AudioSource>().Play();

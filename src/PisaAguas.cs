@@ -14,14 +14,13 @@ public class PisaAguas : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool boolean = true;
 		// The clip is reassigned only when it differs, so the AudioSource is not touched every
 		// frame while the water state holds.
 		if (!INICIO.Agua && GetComponent<AudioSource>().clip != Normal)
 		{
 			GetComponent<AudioSource>().clip = Normal;
 		}
-		if (INICIO.Agua == boolean && GetComponent<AudioSource>().clip != Agua)
+		if (INICIO.Agua && GetComponent<AudioSource>().clip != Agua)
 		{
 			GetComponent<AudioSource>().clip = Agua;
 		}
